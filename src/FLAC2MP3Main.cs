@@ -12,6 +12,8 @@ using System.IO.Ports;
 using System.Threading;
 using System.Configuration;
 using Microsoft.Win32;
+// The worker and tree-node case labels below name their enums through the FileProcessor alias.
+using FileProcessor = FLAC2MP3;
 
 
 
@@ -3504,9 +3506,9 @@ namespace FLAC2MP3
         {
             try
             {
-                // Ctrl+Alt+Shift with key code 68 toggles the debug window; KeyPreview makes the
+                // Ctrl+Alt+Shift with the D key toggles the debug window; KeyPreview makes the
                 // form see it before child controls.
-                if (e.Alt && e.Control && e.Shift && e.KeyValue == 68)
+                if (e.Alt && e.Control && e.Shift && e.KeyCode == Keys.D)
                 {
                     if (DebugForm.Visible)
                     {
