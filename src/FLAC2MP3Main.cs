@@ -1904,7 +1904,7 @@ namespace FLAC2MP3
                     albumArt = new Bitmap(FLAC2MP3.Properties.Resources.pictureBxAlbumArt);
                     if (File.Exists(extractAlbumFile))
                     {
-                        Image ret = Image.FromFile(extractAlbumFile);
+                        Image ret = Image.FromStream(new MemoryStream(File.ReadAllBytes(extractAlbumFile)));
                         albumArt = new Bitmap(ret);
                         ret.Dispose();
                         File.Delete(extractAlbumFile);
@@ -2433,7 +2433,7 @@ namespace FLAC2MP3
                             // TagLib can load it as a picture and embed it in the finished MP3. A
                             // missing or failing picture is ignored, so the MP3 is kept without
                             // art.
-                            file2.MusicTag.AlbumArt.Save(file2.TempPath + "\\" + file2.FutureFileName.Replace(".mp3", ".jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+                            using (FileStream jpeg = File.Create(file2.TempPath + "\\" + file2.FutureFileName.Replace(".mp3", ".jpg"))) { file2.MusicTag.AlbumArt.Save(jpeg, System.Drawing.Imaging.ImageFormat.Jpeg); }
                             TagLib.Picture pic = new TagLib.Picture(file2.TempPath + "\\" + file2.FutureFileName.Replace(".mp3", ".jpg"));
                             TagLib.File f = TagLib.File.Create(file2.OutputPath + file2.FutureFileName);
                             f.Tag.Pictures = new TagLib.IPicture[] { pic };

@@ -7,13 +7,6 @@ namespace FLAC2MP3.Tests
 {
     public class MainWindowTests : WorkingFolderTest
     {
-        static FLAC2MP3Main Start()
-        {
-            FLAC2MP3Main main = null;
-            Assert.Empty(Ui.Dialogs(() => main = new FLAC2MP3Main()));
-            return main;
-        }
-
         [Fact]
         public void StartsWithDefaultSettingsOnAnEmptyDatabase()
         {

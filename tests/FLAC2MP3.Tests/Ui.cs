@@ -38,8 +38,8 @@ namespace FLAC2MP3.Tests
         }
 
         /// <summary>
-        /// Runs the action; every dialog it opens is handed to inspect and then closed. Returns
-        /// each dialog's text (a message box's message).
+        /// Runs the action; every dialog it opens is closed, a form after inspect has seen it.
+        /// Returns the message boxes' messages.
         /// </summary>
         public static List<string> Dialogs(Action action, Action<Form> inspect = null)
         {
@@ -51,8 +51,8 @@ namespace FLAC2MP3.Tests
                 {
                     if (!form.Modal) continue;
                     FieldInfo text = form.GetType().GetField("msgbox_text", All);
-                    seen.Add(text != null ? (string)text.GetValue(form) : form.Text);
-                    if (inspect != null) inspect(form);
+                    if (text != null) seen.Add((string)text.GetValue(form));
+                    else if (inspect != null) inspect(form);
                     form.Close();
                 }
             };
@@ -89,6 +89,16 @@ namespace FLAC2MP3.Tests
             Folder = Path.Combine(Path.GetTempPath(), "flac2mp3-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Folder);
             Environment.CurrentDirectory = Folder;
+            // As under Application.Run, the workers report back on this thread.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        }
+
+        /// <summary>Starts the main window as Program.Main does, failing on any dialog.</summary>
+        protected static FLAC2MP3Main Start()
+        {
+            FLAC2MP3Main main = null;
+            Assert.Empty(Ui.Dialogs(() => main = new FLAC2MP3Main()));
+            return main;
         }
 
         protected string NewFolder(string name)
