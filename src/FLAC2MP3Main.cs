@@ -1418,6 +1418,7 @@ namespace FLAC2MP3
                 checkBxStartMinimized.Checked = (GetConfigKey(ConfigType.StartMinimized).ToLower() == "true");
                 checkBxShowDropBox.Checked = (GetConfigKey(ConfigType.ShowDropBox).ToLower() == "true");
                 checkBxMinimizeToTray.Checked = (GetConfigKey(ConfigType.MinimizeToTray).ToLower() == "true");
+                checkBxIncludeTopFolder.Checked = (GetConfigKey(ConfigType.IncludeTopFolder).ToLower() == "true");
 
                 checkBxUseTempMaxLimit.Checked = (GetConfigKey(ConfigType.UseFLACMaxLimit).ToLower() == "true");
                 textBxTempSizeMax.Text = int.Parse(GetConfigKey(ConfigType.FLACMaxLimit)).ToString();
@@ -1759,6 +1760,7 @@ namespace FLAC2MP3
 
                         if (selectAll) {
                             treeViewMusicFolder.Nodes[0].Checked = true;
+                            GenerateSelectedTreeViewFiles(treeViewMusicFolder.Nodes[0]);
                             UpdateTreeViewSelection();
                         }
                     }

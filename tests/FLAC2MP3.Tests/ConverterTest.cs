@@ -116,6 +116,15 @@ namespace FLAC2MP3.Tests
             }));
         }
 
+        /// <summary>Drags the paths over the target and drops them on its owner's handlers, as the desktop does.</summary>
+        protected static void Drop(Control owner, Control target, string handlers, params string[] paths)
+        {
+            DragEventArgs drag = new DragEventArgs(new DataObject(DataFormats.FileDrop, paths), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+            Ui.Call(owner, handlers + "_DragEnter", target, drag);
+            Assert.Equal(DragDropEffects.All, drag.Effect);
+            Ui.Call(owner, handlers + "_DragDrop", target, drag);
+        }
+
         protected static TreeNode Node(TreeNode parent, string text)
         {
             foreach (TreeNode node in parent.Nodes)

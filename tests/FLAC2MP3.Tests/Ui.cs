@@ -62,6 +62,13 @@ namespace FLAC2MP3.Tests
             return seen;
         }
 
+        /// <summary>Pumps the message loop for the given time.</summary>
+        public static void Pump(int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            WaitFor(() => DateTime.Now > end);
+        }
+
         /// <summary>Pumps the message loop until the condition holds, or fails after the timeout.</summary>
         public static void WaitFor(Func<bool> condition, int seconds = 60)
         {
