@@ -1503,6 +1503,7 @@ namespace FLAC2MP3
                 // the tag-based open button, since tag reading and size estimation both use it.
                 if (File.Exists(textBxFLACFolderPath.Text.Replace("flac.exe", "metaflac.exe")))
                 {
+                    MetaFLACFilePath = textBxFLACFolderPath.Text.Replace("flac.exe", "metaflac.exe");
                     MetaFLACExist = true;
                     lblFLACVersionTxt.Text += ", Metaflac Found!";
                 }

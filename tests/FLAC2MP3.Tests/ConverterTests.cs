@@ -28,6 +28,20 @@ namespace FLAC2MP3.Tests
         }
 
         [Fact]
+        public void ATypedFlacPathAlsoGivesOpenWithTagsItsMetaflac()
+        {
+            Flac(@"Album/Track01.flac", "Typed", "Band", "Album", "2001");
+            FLAC2MP3Main main = Start();
+            Ui.Get<TextBox>(main, "textBxFLACFolderPath").Text = Path.Combine(Stubs, "flac.exe");
+            main.FLACMusicFolderPath = Music;
+
+            Open(main, true);
+
+            TreeNode album = Node(Node(Ui.Get<TreeView>(main, "treeViewMusicFolder").Nodes[0], "music"), "Album");
+            Assert.Equal("Typed", album.Nodes[0].Text);
+        }
+
+        [Fact]
         public void OpenShowsOnlyTheFoldersHoldingFlacFiles()
         {
             Flac(@"Album One/Track01.flac", "One", "Band", "First", "2001");

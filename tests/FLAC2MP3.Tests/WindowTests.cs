@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -65,6 +66,9 @@ namespace FLAC2MP3.Tests
                 Ui.Pump(2000);
                 Assert.Equal(held, Mp3s());
                 Assert.True(held < 4);
+                ProgressForm progress = main.ProgressForm;
+                int waiting = Ui.Get<FlowLayoutPanel>(progress, "flowLayoutPanelFLAC").Controls.OfType<UCProgress>().Count();
+                Assert.Equal(4, waiting + main.FLACFilesProcessed);
 
                 Ui.Click(main.ProgressForm, "toolStripButtonResumeAll_Click");
                 Ui.WaitFor(() => main.Enabled);
