@@ -2172,6 +2172,9 @@ namespace FLAC2MP3
                 // catch reports that as an error.
                 if (treeViewMusicFolder.Nodes[0] != null) 
                 {
+                    // A folder drop fills the list already; it is made anew, so only the files
+                    // checked now are queued.
+                    SelectedTreeViewFiles.Clear();
                     GenerateSelectedTreeViewFiles(treeViewMusicFolder.Nodes[0]);
                     Process();
                 }
@@ -2225,8 +2228,9 @@ namespace FLAC2MP3
                     MessageBox.Show("Drive Info could not be calculated:" + Environment.NewLine + ex.ToString(), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 NoMoreJobs = false;
-                DebugForm.WriteLine("Clear SelectedFLACFiles List");
+                DebugForm.WriteLine("Clear SelectedFLACFiles and SelectedLAMEFiles Lists");
                 SelectedFLACFiles.Clear();
+                SelectedLAMEFiles.Clear();
                 DebugForm.WriteLine("Set SelectedTreeViewFiles to arg fileList");
                 // Later progress counts compare against this list's Count, so it must stay the
                 // full file list for the whole run.

@@ -42,21 +42,21 @@ namespace FLAC2MP3.Tests
         }
 
         /// <summary>
-        /// Writes one second of 44.1 kHz 16-bit stereo sound as a FLAC under the music folder,
-        /// with its tags and, when asked, a cover picture.
+        /// Writes seconds (one unless told) of 44.1 kHz 16-bit stereo sound as a FLAC under the music
+        /// folder, with its tags and, when asked, a cover picture.
         /// </summary>
-        protected string Flac(string relativePath, string title, string artist, string album, string year, bool cover = false)
+        protected string Flac(string relativePath, string title, string artist, string album, string year, bool cover = false, int seconds = 1)
         {
             string path = Path.Combine(Music, relativePath);
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             string wav = Path.Combine(Folder, "tone.wav");
             using (BinaryWriter w = new BinaryWriter(File.Create(wav)))
             {
-                int bytes = 44100 * 4;
+                int bytes = 44100 * 4 * seconds;
                 w.Write("RIFF".ToCharArray()); w.Write(36 + bytes); w.Write("WAVEfmt ".ToCharArray());
                 w.Write(16); w.Write((short)1); w.Write((short)2); w.Write(44100); w.Write(44100 * 4);
                 w.Write((short)4); w.Write((short)16); w.Write("data".ToCharArray()); w.Write(bytes);
-                for (int i = 0; i < 44100 * 2; i++) w.Write((short)(8000 * Math.Sin(i * 0.03)));
+                for (int i = 0; i < 44100 * 2 * seconds; i++) w.Write((short)(8000 * Math.Sin(i * 0.03)));
             }
             Run("flac", "-s -f -o \"" + path + "\" \"" + wav + "\"");
             Run("metaflac", "--set-tag=TITLE=\"" + title + "\" --set-tag=ARTIST=\"" + artist + "\" --set-tag=ALBUM=\"" + album +
@@ -104,10 +104,10 @@ namespace FLAC2MP3.Tests
             ChooseFolder(main, tags ? "toolStripBtnOpenTags_Click" : "toolStripBtnOpen_Click", main.FLACMusicFolderPath);
         }
 
-        /// <summary>Checks every file, presses Process and waits until the main window is enabled again.</summary>
-        protected static void Process(FLAC2MP3Main main)
+        /// <summary>Checks every file (unless told not to), presses Process and waits until the main window is enabled again.</summary>
+        protected static void Process(FLAC2MP3Main main, bool selectAll = true)
         {
-            Ui.Click(main, "selectAllToolStripMenuItem_Click");
+            if (selectAll) Ui.Click(main, "selectAllToolStripMenuItem_Click");
             Assert.True(main.btnProcess.Enabled);
             Assert.Empty(Ui.Dialogs(() =>
             {

@@ -107,5 +107,21 @@ namespace FLAC2MP3.Tests
             Assert.Equal(2, tree.Nodes[0].Nodes.Count);
             Assert.Equal("2", SelectedFiles(main));
         }
+
+        [Fact]
+        public void ProcessAfterAFolderDropConvertsOnlyTheFilesStillChecked()
+        {
+            Flac(@"Album/One.flac", "One", "Band", "Album", "2001");
+            Flac(@"Album/Two.flac", "Two", "Band", "Album", "2001");
+            FLAC2MP3Main main = Ready();
+            TreeView tree = Tree(main);
+            Drop(main, tree, "treeViewMusicFolder", Path.Combine(Music, "Album"));
+            ToggleCheck(tree, Node(Node(tree.Nodes[0], "Album"), "Two.flac"));
+            Assert.Equal("1", SelectedFiles(main));
+
+            Process(main, false);
+
+            Assert.Equal(new[] { "One.mp3" }, Directory.GetFiles(Output, "*.mp3", SearchOption.AllDirectories).Select(Path.GetFileName));
+        }
     }
 }

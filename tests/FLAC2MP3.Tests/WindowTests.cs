@@ -13,10 +13,10 @@ namespace FLAC2MP3.Tests
             return Directory.GetFiles(Output, "*.mp3", SearchOption.AllDirectories).Length;
         }
 
-        /// <summary>An album of four FLACs, opened and checked, with Process pressed.</summary>
-        FLAC2MP3Main StartRun()
+        /// <summary>An album of four FLACs of the given seconds, opened and checked, with Process pressed.</summary>
+        FLAC2MP3Main StartRun(int seconds = 1)
         {
-            for (int i = 1; i <= 4; i++) Flac(@"Album/Track0" + i + ".flac", "Song " + i, "Band", "Album", "2001");
+            for (int i = 1; i <= 4; i++) Flac(@"Album/Track0" + i + ".flac", "Song " + i, "Band", "Album", "2001", seconds: seconds);
             FLAC2MP3Main main = Ready();
             Open(main, false);
             Ui.Click(main, "selectAllToolStripMenuItem_Click");
@@ -77,17 +77,25 @@ namespace FLAC2MP3.Tests
         }
 
         [Fact]
-        public void ClosingTheProgressWindowCancelsTheRunAndEnablesTheMainWindow()
+        public void ClosingTheProgressWindowCancelsTheRunAndTheNextRunConvertsEveryFile()
         {
-            FLAC2MP3Main main = StartRun();
+            // On long files LAME falls behind FLAC, so decoded files still wait for it at the close.
+            FLAC2MP3Main main = StartRun(60);
             Assert.Empty(Ui.Dialogs(() =>
             {
+                Ui.WaitFor(() => main.SelectedLAMEFiles.Count > 1);
                 main.ProgressForm.Close();
                 Assert.True(main.Enabled);
                 Assert.All(main.BackgroundWorkers, worker => Assert.False(worker.BackgroundWorker.IsBusy));
                 Ui.Pump(1500);
                 Assert.True(Mp3s() < 4);
             }));
+
+            Process(main);
+
+            Assert.Equal(4, Mp3s());
+            Assert.Equal("4/4", Ui.Get<ToolStripStatusLabel>(main.ProgressForm, "toolStripStatusLblLAMEFilesLeft").Text);
+            Assert.Equal("Processed Files: 4", Ui.Get<ToolStripStatusLabel>(main, "toolStripStatusLblFilesProcessed").Text);
         }
 
         [Fact]
