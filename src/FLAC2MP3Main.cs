@@ -2228,9 +2228,10 @@ namespace FLAC2MP3
                     MessageBox.Show("Drive Info could not be calculated:" + Environment.NewLine + ex.ToString(), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 NoMoreJobs = false;
-                DebugForm.WriteLine("Clear SelectedFLACFiles and SelectedLAMEFiles Lists");
+                DebugForm.WriteLine("Clear SelectedFLACFiles and SelectedLAMEFiles Lists and the reserved temp space");
                 SelectedFLACFiles.Clear();
                 SelectedLAMEFiles.Clear();
+                TempSpaceUsed = 0;
                 DebugForm.WriteLine("Set SelectedTreeViewFiles to arg fileList");
                 // Later progress counts compare against this list's Count, so it must stay the
                 // full file list for the whole run.

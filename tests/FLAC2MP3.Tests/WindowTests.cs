@@ -14,10 +14,15 @@ namespace FLAC2MP3.Tests
         }
 
         /// <summary>An album of four FLACs of the given seconds, opened and checked, with Process pressed.</summary>
-        FLAC2MP3Main StartRun(int seconds = 1)
+        FLAC2MP3Main StartRun(int seconds = 1, string tempSizeMax = null)
         {
             for (int i = 1; i <= 4; i++) Flac(@"Album/Track0" + i + ".flac", "Song " + i, "Band", "Album", "2001", seconds: seconds);
             FLAC2MP3Main main = Ready();
+            if (tempSizeMax != null)
+            {
+                Ui.Get<CheckBox>(main, "checkBxUseTempMaxLimit").Checked = true;
+                Ui.Get<TextBox>(main, "textBxTempSizeMax").Text = tempSizeMax;
+            }
             Open(main, false);
             Ui.Click(main, "selectAllToolStripMenuItem_Click");
             Ui.Click(main, "btnProcess_Click");
@@ -95,6 +100,24 @@ namespace FLAC2MP3.Tests
 
             Assert.Equal(4, Mp3s());
             Assert.Equal("4/4", Ui.Get<ToolStripStatusLabel>(main.ProgressForm, "toolStripStatusLblLAMEFilesLeft").Text);
+            Assert.Equal("Processed Files: 4", Ui.Get<ToolStripStatusLabel>(main, "toolStripStatusLblFilesProcessed").Text);
+        }
+
+        [Fact]
+        public void WithTheTempLimitOnARunAfterAClosedRunStartsWithNoTempSpaceReserved()
+        {
+            // A 60 s WAV is about 10.6 MB, so 25 MB holds two of them.
+            FLAC2MP3Main main = StartRun(60, "25");
+            Assert.Empty(Ui.Dialogs(() =>
+            {
+                Ui.WaitFor(() => main.TempSpaceUsed > 20);
+                main.ProgressForm.Close();
+                Assert.True(main.Enabled);
+            }));
+
+            Process(main);
+
+            Assert.Equal(4, Mp3s());
             Assert.Equal("Processed Files: 4", Ui.Get<ToolStripStatusLabel>(main, "toolStripStatusLblFilesProcessed").Text);
         }
 
