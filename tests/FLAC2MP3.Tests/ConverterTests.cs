@@ -128,7 +128,9 @@ namespace FLAC2MP3.Tests
             TextBox limit = Ui.Get<TextBox>(main, "textBxTempSizeMax");
             Ui.Get<CheckBox>(main, "checkBxUseTempMaxLimit").Checked = true;
             Ui.Click(main, "btnCalculateFromTempDrive_Click");
-            Assert.Equal(Ui.Get<UCStorageSize>(main, "ucStorageSizeTemp").FreeSpace.ToString(), limit.Text);
+            // Other programs write to the drive meanwhile, so the free space read now may differ by a few MB.
+            long free = Ui.Get<UCStorageSize>(main, "ucStorageSizeTemp").FreeSpace;
+            Assert.InRange(long.Parse(limit.Text), free - 100, free + 100);
             Assert.Equal(new[] { "Not a Valid Number" }, Ui.Dialogs(() => limit.Text = "many"));
 
             limit.Text = "0.1";
