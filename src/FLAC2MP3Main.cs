@@ -2400,7 +2400,7 @@ namespace FLAC2MP3
             {
                 while (this.PauseAll)
                 {
-                    Thread.Sleep(10); Application.DoEvents(); 
+                    Thread.Sleep(10);
                 }
                 Boolean fileProcessed = false;
                 try
@@ -2418,7 +2418,7 @@ namespace FLAC2MP3
                         // The worker polls for exit rather than blocking. When the prompt is
                         // hidden, stdout is redirected and never read, so an external program that
                         // writes a lot could fill the pipe.
-                        while (!process.HasExited) { Thread.Sleep(10); Application.DoEvents(); }
+                        while (!process.HasExited) { Thread.Sleep(10); }
                         // LAME's result is judged only by whether the output file exists. A failed
                         // file is still reported at 100 so the counters advance and the run can
                         // finish.
@@ -2517,7 +2517,7 @@ namespace FLAC2MP3
                 {
                     while (this.PauseAll)
                     {
-                        Thread.Sleep(10); Application.DoEvents();
+                        Thread.Sleep(10);
                     }
                     lock (flacListLock) { file = PopSelectedFLACFile(); }
                     if (null != file)
@@ -2565,7 +2565,7 @@ namespace FLAC2MP3
                         FileProcessEntity file2 = PrepaireFLAC(file);                        
                         var process = new Process();                        
                         process = StartProcess(process, FlacFilePath, file2.FLACParameters, checkBxShowFLACPrompt.Checked);
-                        while (!process.HasExited) { Thread.Sleep(10); Application.DoEvents(); }
+                        while (!process.HasExited) { Thread.Sleep(10); }
 
                         // As with LAME, the decoder's success is judged by the WAV appearing in
                         // the temp folder. A failed file is still reported as finished, so it is

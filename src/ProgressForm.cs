@@ -488,12 +488,13 @@ namespace FLAC2MP3
         /// The first close request blocks the UI thread here, polling every 20 ms until the owner
         /// reports that all background workers have been stopped. Only then is the owner's progress
         /// state cleared. IsClosing is set before each poll, so a nested close request raised
-        /// during this wait is cancelled.
+        /// during this wait is cancelled. Pause All is released first, so paused workers can stop.
         /// </summary>
         private void ProgressForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {
+                ((FLAC2MP3Main)this.Owner).PauseAllProcesses(false);
                 if (IsClosing)
                     e.Cancel = true;
                 while (true)

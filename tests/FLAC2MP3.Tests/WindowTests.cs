@@ -105,6 +105,28 @@ namespace FLAC2MP3.Tests
         }
 
         [Fact]
+        public void ClosingTheProgressWindowWhilePausedCancelsTheRunAndTheNextRunConvertsEveryFile()
+        {
+            FLAC2MP3Main main = StartRun();
+            bool stuck = false;
+            Assert.Empty(Ui.Dialogs(() =>
+            {
+                Ui.Click(main.ProgressForm, "toolStripButtonPauseAll_Click");
+                Ui.Pump(3000);
+                Assert.True(Mp3s() < 4);
+                // A close that waits for the paused workers is ended after 15 s, so the test fails rather than hangs.
+                using (new System.Threading.Timer(_ => { stuck = true; main.PauseAll = false; }, null, 15000, System.Threading.Timeout.Infinite))
+                    main.ProgressForm.Close();
+                Assert.False(stuck);
+                Assert.True(main.Enabled);
+            }));
+
+            Process(main);
+
+            Assert.Equal(4, Mp3s());
+        }
+
+        [Fact]
         public void WithTheTempLimitOnARunAfterAClosedRunStartsWithNoTempSpaceReserved()
         {
             // A 60 s WAV is about 10.6 MB, so 25 MB holds two of them.
