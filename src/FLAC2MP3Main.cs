@@ -1421,7 +1421,7 @@ namespace FLAC2MP3
                 checkBxIncludeTopFolder.Checked = (GetConfigKey(ConfigType.IncludeTopFolder).ToLower() == "true");
 
                 checkBxUseTempMaxLimit.Checked = (GetConfigKey(ConfigType.UseFLACMaxLimit).ToLower() == "true");
-                textBxTempSizeMax.Text = int.Parse(GetConfigKey(ConfigType.FLACMaxLimit)).ToString();
+                textBxTempSizeMax.Text = Double.Parse(GetConfigKey(ConfigType.FLACMaxLimit)).ToString();
                 checkBxUseFLACMaxLimit_CheckedChanged(null, EventArgs.Empty);
 
                 numericUpDownFLACProcesses.Value = int.Parse(GetConfigKey(ConfigType.FLACProcesses));
@@ -1552,9 +1552,10 @@ namespace FLAC2MP3
                 Process process = new Process();
                 // Shell-execute is used only when the prompt is shown. Output can be redirected
                 // only without the shell, so in prompt mode StandardOutput is not available and
-                // the read below throws.
+                // the read below throws. Redirected output is read as Latin-1, one char per byte.
                 process.StartInfo.UseShellExecute = showPrompt;
                 process.StartInfo.RedirectStandardOutput = !showPrompt;
+                if (!showPrompt) { process.StartInfo.StandardOutputEncoding = Encoding.GetEncoding(28591); }
                 process.StartInfo.CreateNoWindow = !showPrompt;
                 process.StartInfo.FileName = exeFilePath;
                 process.StartInfo.Arguments = args;
@@ -1614,10 +1615,9 @@ namespace FLAC2MP3
                     result = "";
                 }
 
-                // metaflac is run without UTF-8 conversion and its output is read back as text;
-                // each char is narrowed to one byte and the bytes are decoded as UTF-8, so
-                // multi-byte tag values become proper Unicode. Chars above 255 would be truncated
-                // by the cast.
+                // metaflac is run without UTF-8 conversion and its output is read back as Latin-1
+                // text; each char is narrowed to its byte and the bytes are decoded as UTF-8, so
+                // multi-byte tag values become proper Unicode.
                 Byte[] bytes = new Byte[result.Length];
                 for (int i = 0; i < result.Length; i++)
                 {
@@ -1724,8 +1724,10 @@ namespace FLAC2MP3
             try
             {
                 // A dropped single file goes straight under the root node and is checked; its
-                // extension is cut from the display name.
-                TreeNodeMusic treeNodeMusic = new TreeNodeMusic(file.FileName, TreeNodeMusicType.File, file.Path, file.MusicFolder, file.FileInfo.Name.Replace(file.FileInfo.Extension, ""), new Tag());
+                // extension is cut from the display name. When the tree holds tags, the workers
+                // reuse them, so the dropped file's tags are read here too.
+                if (GetTagsInTreeView) { file.MusicTag = GetFLACTags(file); }
+                TreeNodeMusic treeNodeMusic = new TreeNodeMusic(file.FileName, TreeNodeMusicType.File, file.Path, file.MusicFolder, file.FileInfo.Name.Replace(file.FileInfo.Extension, ""), file.MusicTag);
                 treeNodeMusic.ToolTipText = file.FileName;
                 if (treeViewMusicFolder.Nodes.Count == 0) { AddRootNode(); }
                 treeViewMusicFolder.Nodes[0].Nodes.Add((TreeNode)treeNodeMusic);
@@ -1745,6 +1747,7 @@ namespace FLAC2MP3
                     toolStripStatusLblTotalFilesTxt.Text = "0";
                     if (clear) {
                         treeViewMusicFolder.Nodes.Clear();
+                        TotalFiles = 0;
                     }
                     if (treeViewMusicFolder.Nodes.Count == 0) { AddRootNode(); }
 
@@ -1836,8 +1839,7 @@ namespace FLAC2MP3
                 {
                     gotFiles = true;
                     sourceNode.Nodes.Add(node);                    
-                    // TotalFiles is never reset here, so it keeps growing across repeated opens
-                    // and drops.
+                    // TotalFiles is reset only when an open clears the tree, so drops add to it.
                     this.WaitForm.FilesCount = ++TotalFiles;                    
                     Application.DoEvents();
                 }
@@ -2498,9 +2500,9 @@ namespace FLAC2MP3
                         if (!fileProcessed && file != null)
                         {
                             // If an exception happens after the pop and before completion, the
-                            // file is put back in the LAME queue so another pass can retry it.
-                            // This happens without lameListLock.
-                            SelectedLAMEFiles.Add(file);
+                            // file is reported as finished, as a failed encode is, so a failure
+                            // that would repeat on every retry cannot keep the run from ending.
+                            ((BackgroundWorker)sender).ReportProgress(100, file);
                         }
                     }
                     catch (Exception exx) { }
@@ -2534,10 +2536,9 @@ namespace FLAC2MP3
                             if (checkBxIncludeTopFolder.Checked)
                             {
                                 DirectoryInfo tmpDir = new DirectoryInfo(file.MusicFolder);
-                                // Removing the parent's path from the music folder's full path
-                                // leaves "\Name", the top folder with a leading backslash. That
-                                // adds the selected root folder to the output path.
-                                String xx = tmpDir.FullName.Replace(tmpDir.Parent.FullName, "");
+                                // "\Name", the top folder with a leading backslash, adds the
+                                // selected root folder to the output path.
+                                String xx = "\\" + tmpDir.Name;
                                 tmpOutputFolderPath = OutputFolderPath + xx + "\\" + file.RelativeFolderPath + "\\";
                             }
                             else
@@ -2595,7 +2596,12 @@ namespace FLAC2MP3
                         Thread.Sleep(42);
                     }
                 }
-                catch (Exception ex) { }
+                catch (Exception ex)
+                {
+                    // A file that fails after the pop is reported as finished, as a failed decode
+                    // is, so the counters still reach the total and the run can end.
+                    if (file != null) { ((BackgroundWorker)sender).ReportProgress(100, file); }
+                }
                 Thread.Sleep(10);
             }
         }
@@ -2633,9 +2639,8 @@ namespace FLAC2MP3
                         ProgressControl.RemoveFLACFile(file);
                         FLACFilesProcessed++;
                         FLACFilesInProcess--;
-                        // The LAME queue is filled here without lameListLock, while LAME workers
-                        // pop from it under that lock.
-                        SelectedLAMEFiles.Add(file);
+                        // The LAME queue is filled under lameListLock, as LAME workers pop from it.
+                        lock (lameListLock) { SelectedLAMEFiles.Add(file); }
                         ProgressControl.AddLAMEFile(file);
 
                         CalculateTotalProgress();
@@ -2907,8 +2912,7 @@ namespace FLAC2MP3
             try
             {
                 // Cancellation is requested for all workers, then each is polled until not busy.
-                // The count drops once per pass for every idle worker, so an idle worker seen on
-                // several passes is counted more than once.
+                // Each pass counts the workers still busy, so the wait ends only when none is.
                 int workers = 0;
                 foreach (BackgroundWorkerEntity bw in this.BackgroundWorkers)
                 {
@@ -2920,18 +2924,20 @@ namespace FLAC2MP3
                 {
                     try
                     {
+                        int busyWorkers = 0;
                         foreach (BackgroundWorkerEntity bw in this.BackgroundWorkers)
                         {
                             BackgroundWorkerEntity tmp = bw;
                             if (!tmp.BackgroundWorker.IsBusy)
                             {
                                 tmp.BackgroundWorker.Dispose();
-                                workers--;
                                 
                             }
+                            else { busyWorkers++; }
                             Thread.Sleep(200);
                             Application.DoEvents();
                         }                        
+                        workers = busyWorkers;
                     }
                     catch (Exception)
                     {
@@ -3418,10 +3424,12 @@ namespace FLAC2MP3
                                 String filePath = new FileInfo(((TreeNodeMusic)treeViewMusicFolder.SelectedNode).Path).FullName;
                                 if (File.Exists(filePath))
                                 {
-                                    // This assigns a fresh node as the selection without putting
-                                    // it in the tree, so the refreshed file's existing node is
-                                    // left as it was.
-                                    treeViewMusicFolder.SelectedNode = GenerateTreeNodeMusicFile(new FileInfo(filePath));
+                                    // A fresh node, read again from the file, takes the old node's
+                                    // place in the tree and becomes the selection.
+                                    TreeNode node = GenerateTreeNodeMusicFile(new FileInfo(filePath));
+                                    treeViewMusicFolder.SelectedNode.Parent.Nodes.Insert(treeViewMusicFolder.SelectedNode.Index, node);
+                                    treeViewMusicFolder.SelectedNode.Remove();
+                                    treeViewMusicFolder.SelectedNode = node;
                                 }
                                 else
                                 {

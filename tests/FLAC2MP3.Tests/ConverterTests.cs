@@ -62,13 +62,13 @@ namespace FLAC2MP3.Tests
         public void OpenWithTagsTitlesTheNodesAndKeepsAFileWithACover()
         {
             Flac(@"Album/Track01.flac", "With Cover", "Band", "Album", "2001", cover: true);
-            Flac(@"Album/Track02.flac", "Plain", "Band", "Album", "2001");
+            Flac(@"Album/Track02.flac", "Café Ölweg", "Band", "Album", "2001");
             FLAC2MP3Main main = Ready();
 
             Open(main, true);
 
             TreeNode album = Node(Node(Ui.Get<TreeView>(main, "treeViewMusicFolder").Nodes[0], "music"), "Album");
-            Assert.Equal(new[] { "Plain", "With Cover" }, album.Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t));
+            Assert.Equal(new[] { "Café Ölweg", "With Cover" }, album.Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t));
             Assert.Contains("Artist: Band", Node(album, "With Cover").ToolTipText);
         }
 

@@ -39,7 +39,7 @@ namespace FLAC2MP3.Tests
             Ui.Get<CheckBox>(main, "checkBxAddYearOnAlbum").Checked = true;
             main.checkBxHideThisWindow.Checked = false;
             Ui.Get<CheckBox>(main, "checkBxUseTempMaxLimit").Checked = true;
-            Ui.Get<TextBox>(main, "textBxTempSizeMax").Text = "250";
+            Ui.Get<TextBox>(main, "textBxTempSizeMax").Text = "250.5";
             Assert.Empty(Ui.Dialogs(() => Ui.Click(main, "btnApply_Click")));
             Assert.False(Ui.Get<Button>(main, "btnApply").Enabled);
             main.Dispose();
@@ -54,7 +54,7 @@ namespace FLAC2MP3.Tests
             Assert.True(Ui.Get<CheckBox>(main, "checkBxAddYearOnAlbum").Checked);
             Assert.False(main.checkBxHideThisWindow.Checked);
             Assert.True(Ui.Get<CheckBox>(main, "checkBxUseTempMaxLimit").Checked);
-            Assert.Equal("250", Ui.Get<TextBox>(main, "textBxTempSizeMax").Text);
+            Assert.Equal("250.5", Ui.Get<TextBox>(main, "textBxTempSizeMax").Text);
         }
 
         [Fact]

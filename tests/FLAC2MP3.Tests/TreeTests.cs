@@ -109,6 +109,22 @@ namespace FLAC2MP3.Tests
         }
 
         [Fact]
+        public void AFlacDroppedAfterOpenWithTagsIsConvertedIntoItsTagFolders()
+        {
+            Flac(@"Album/One.flac", "One", "Band", "Album", "2001");
+            FLAC2MP3Main main = Ready();
+            Ui.Get<RadioButton>(main, "radioBtnstuctureTag").Checked = true;
+            Open(main, true);
+            string single = Flac(@"Loose/Single.flac", "Single", "Solo", "Loose", "2005");
+            Drop(main, Tree(main), "treeViewMusicFolder", single);
+
+            Process(main);
+
+            Assert.True(File.Exists(Path.Combine(Output, "Solo", "Loose", "Single.mp3")));
+            Assert.True(File.Exists(Path.Combine(Output, "Band", "Album", "One.mp3")));
+        }
+
+        [Fact]
         public void ProcessAfterAFolderDropConvertsOnlyTheFilesStillChecked()
         {
             Flac(@"Album/One.flac", "One", "Band", "Album", "2001");
