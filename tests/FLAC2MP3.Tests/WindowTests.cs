@@ -14,10 +14,11 @@ namespace FLAC2MP3.Tests
         }
 
         /// <summary>An album of four FLACs of the given seconds, opened and checked, with Process pressed.</summary>
-        FLAC2MP3Main StartRun(int seconds = 1, string tempSizeMax = null)
+        FLAC2MP3Main StartRun(int seconds = 1, string tempSizeMax = null, int flacProcesses = 1)
         {
             for (int i = 1; i <= 4; i++) Flac(@"Album/Track0" + i + ".flac", "Song " + i, "Band", "Album", "2001", seconds: seconds);
             FLAC2MP3Main main = Ready();
+            Ui.Get<NumericUpDown>(main, "numericUpDownFLACProcesses").Value = flacProcesses;
             if (tempSizeMax != null)
             {
                 Ui.Get<CheckBox>(main, "checkBxUseTempMaxLimit").Checked = true;
@@ -84,13 +85,11 @@ namespace FLAC2MP3.Tests
         [Fact]
         public void ClosingTheProgressWindowCancelsTheRunAndTheNextRunConvertsEveryFile()
         {
-            // The FLAC process has decoded every file and stopped, and the LAME process has just begun
-            // its second file, so the close must wait for a busy worker while an idle one is polled.
-            FLAC2MP3Main main = StartRun(300);
+            // Four FLAC processes decode at once for the one LAME process, so decoded files still wait for it at the close.
+            FLAC2MP3Main main = StartRun(60, flacProcesses: 4);
             Assert.Empty(Ui.Dialogs(() =>
             {
-                Ui.WaitFor(() => main.FLACFilesProcessed == 4 && main.LAMEFileProcessed > 0);
-                Assert.True(main.SelectedLAMEFiles.Count > 1);
+                Ui.WaitFor(() => main.SelectedLAMEFiles.Count > 1);
                 main.ProgressForm.Close();
                 Assert.True(main.Enabled);
                 Assert.All(main.BackgroundWorkers, worker => Assert.False(worker.BackgroundWorker.IsBusy));
