@@ -12,8 +12,6 @@ using System.IO.Ports;
 using System.Threading;
 using System.Configuration;
 using Microsoft.Win32;
-// The worker and tree-node case labels below name their enums through the FileProcessor alias.
-using FileProcessor = FLAC2MP3;
 
 
 
@@ -2304,14 +2302,14 @@ namespace FLAC2MP3
                 BackgroundWorker bw = new BackgroundWorker();
                 switch (type)
                 {
-                    case FileProcessor.ProcessType.LAMEEncode:
+                    case ProcessType.LAMEEncode:
                         {
                             bw.DoWork += new DoWorkEventHandler(backgroundWorker_DoWorkLAMEEncode);
                             bw.ProgressChanged += new ProgressChangedEventHandler(backgroundWorker_ProgressChangedLAMEEncode);
                             bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundWorker_RunWorkerCompletedLAMEEncode);
                             break;
                         }
-                    case FileProcessor.ProcessType.FLACDecode:
+                    case ProcessType.FLACDecode:
                         {
                             bw.DoWork += new DoWorkEventHandler(backgroundWorker_DoWorkFLACDecode);
                             bw.ProgressChanged += new ProgressChangedEventHandler(backgroundWorker_ProgressChangedFLACDecode);
@@ -3419,7 +3417,7 @@ namespace FLAC2MP3
                 {                   
                     switch (((TreeNodeMusic)treeViewMusicFolder.SelectedNode).NodeTypeMusic)
                     { 
-                        case FileProcessor.TreeNodeMusicType.File:
+                        case TreeNodeMusicType.File:
                             {
                                 String filePath = new FileInfo(((TreeNodeMusic)treeViewMusicFolder.SelectedNode).Path).FullName;
                                 if (File.Exists(filePath))
@@ -3437,7 +3435,7 @@ namespace FLAC2MP3
                                 }                                
                                 break;
                             }
-                        case FileProcessor.TreeNodeMusicType.Folder:
+                        case TreeNodeMusicType.Folder:
                             {
                                 treeViewMusicFolder.SelectedNode.Nodes.Clear();
                                 ProcessSubFolders(((TreeNodeMusic)treeViewMusicFolder.SelectedNode));                                
