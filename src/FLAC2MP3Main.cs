@@ -1799,19 +1799,19 @@ namespace FLAC2MP3
                 catch (Exception ex){ tempEx = ex; }
                 if (Dirs != null)
                 {                    
-                    TreeNodeMusic tmp = null;
+                    TreeNodeMusic subFolderNode = null;
                     if (Dirs.Length > 0)
                     {
                         for (int i = 0; i < Dirs.Length; i++)
                         {                            
-                            tmp = new TreeNodeMusic(Dirs[i].Name, TreeNodeMusicType.Folder, Dirs[i].FullName, Dirs[i].Name, FLACMusicFolderPath);
-                            tmp.ImageKey = "folder";
-                            tmp.ToolTipText = Dirs[i].FullName;
+                            subFolderNode = new TreeNodeMusic(Dirs[i].Name, TreeNodeMusicType.Folder, Dirs[i].FullName, Dirs[i].Name, FLACMusicFolderPath);
+                            subFolderNode.ImageKey = "folder";
+                            subFolderNode.ToolTipText = Dirs[i].FullName;
                             WaitForm.StatusText = Dirs[i].FullName;
 
-                            if (ProcessSubFolders(tmp))
+                            if (ProcessSubFolders(subFolderNode))
                             {
-                                sourceFolderNode.Nodes.Add(tmp);
+                                sourceFolderNode.Nodes.Add(subFolderNode);
                                 gotFiles = true;
                             }
                             // DoEvents keeps the wait form painting during a long recursive scan.
@@ -2319,9 +2319,9 @@ namespace FLAC2MP3
                 }
                 bw.WorkerSupportsCancellation = true;
                 bw.WorkerReportsProgress = true;
-                BackgroundWorkerEntity temp = new BackgroundWorkerEntity(bw, type);
-                BackgroundWorkers.Add(temp);
-                return temp;
+                BackgroundWorkerEntity workerEntity = new BackgroundWorkerEntity(bw, type);
+                BackgroundWorkers.Add(workerEntity);
+                return workerEntity;
             }
             catch (Exception ex)
             {
@@ -2393,7 +2393,7 @@ namespace FLAC2MP3
         #region BackgroundWorker -------------------
         private void backgroundWorker_DoWorkLAMEEncode(object sender, DoWorkEventArgs e)
         {                 
-            Boolean printLastFileMessage = false;
+            Boolean lastPollEmpty = false;
 
             FileProcessEntity file = null;
             while (!(((BackgroundWorker)sender).CancellationPending))
@@ -2487,8 +2487,8 @@ namespace FLAC2MP3
                         // The LAME worker ends only on the second empty poll after NoMoreJobs is
                         // set. That gives a file that was just moved into the LAME list by a late
                         // FLAC progress report one more chance to be picked up.
-                        if (NoMoreJobs && printLastFileMessage) { return; }
-                        if (NoMoreJobs) { printLastFileMessage = true; }
+                        if (NoMoreJobs && lastPollEmpty) { return; }
+                        if (NoMoreJobs) { lastPollEmpty = true; }
                     }
                 }
                 catch (Exception ex)
@@ -2536,8 +2536,8 @@ namespace FLAC2MP3
                                 DirectoryInfo tmpDir = new DirectoryInfo(file.MusicFolder);
                                 // "\Name", the top folder with a leading backslash, adds the
                                 // selected root folder to the output path.
-                                String xx = "\\" + tmpDir.Name;
-                                tmpOutputFolderPath = OutputFolderPath + xx + "\\" + file.RelativeFolderPath + "\\";
+                                String topFolder = "\\" + tmpDir.Name;
+                                tmpOutputFolderPath = OutputFolderPath + topFolder + "\\" + file.RelativeFolderPath + "\\";
                             }
                             else
                             {
@@ -2745,25 +2745,25 @@ namespace FLAC2MP3
         {
             try
             {
-                FileProcessEntity fileT = null;
+                FileProcessEntity file = null;
                 if (SelectedFLACFiles.Count > 0)
                 {
-                    fileT = SelectedFLACFiles[0];
+                    file = SelectedFLACFiles[0];
                     // WaveSize is recalculated on every attempt, which runs metaflac four times
                     // while the caller holds flacListLock.
-                    fileT.WaveSize = CalculateWaveSize(fileT);
-                    Boolean result = FLACMaxLimitReached(fileT);
+                    file.WaveSize = CalculateWaveSize(file);
+                    Boolean result = FLACMaxLimitReached(file);
                     if (!result)
                     {
-                        SelectedFLACFiles.Remove(fileT);
+                        SelectedFLACFiles.Remove(file);
                         FLACFilesInProcess++;                       
                     }
                     else 
                     {
-                        fileT = null;
+                        file = null;
                     }
                 }                
-                return fileT;
+                return file;
             }
             catch (Exception ex) { throw new Exception("Pop Selected FLAC File Error:\r\n" + ex.ToString()); }
         }
@@ -2778,14 +2778,12 @@ namespace FLAC2MP3
                 // against TempSpaceMax, which the UI gives in MB.
                 Double bitsPerSample = Double.Parse(GetFLACFileInfoProcess(MetaFLACFilePath,"--show-bps", file.Path));
                 int channels = int.Parse(GetFLACFileInfoProcess(MetaFLACFilePath,"--show-channels", file.Path));
-                // Despite its name this holds the total sample count; dividing by the sample rate
-                // below gives the length in seconds.
-                Double sampleRate = Double.Parse(GetFLACFileInfoProcess(MetaFLACFilePath,"--show-total-samples", file.Path));
-                Double sampleRate2 = Double.Parse(GetFLACFileInfoProcess(MetaFLACFilePath,"--show-sample-rate", file.Path));
-                Double fileLength = sampleRate / sampleRate2;
+                Double totalSamples = Double.Parse(GetFLACFileInfoProcess(MetaFLACFilePath,"--show-total-samples", file.Path));
+                Double sampleRate = Double.Parse(GetFLACFileInfoProcess(MetaFLACFilePath,"--show-sample-rate", file.Path));
+                Double fileLength = totalSamples / sampleRate;
 
 
-                Double rate = ((Double)sampleRate2 * bitsPerSample / 1000.0 / 8.0 * (Double)channels);
+                Double rate = ((Double)sampleRate * bitsPerSample / 1000.0 / 8.0 * (Double)channels);
                 waveSize = rate * (fileLength / 1000);
 
                 return waveSize;
@@ -3168,9 +3166,9 @@ namespace FLAC2MP3
                     }
                     if (file.EndsWith(".flac"))
                     {
-                        FileProcessEntity temp = new FileProcessEntity(file);
-                        list.Add(temp);
-                        AddFile(temp);
+                        FileProcessEntity droppedFile = new FileProcessEntity(file);
+                        list.Add(droppedFile);
+                        AddFile(droppedFile);
                     }
                 }
                 UpdateTreeViewSelection();
