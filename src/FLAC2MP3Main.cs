@@ -1728,7 +1728,7 @@ namespace FLAC2MP3
                 TreeNodeMusic treeNodeMusic = new TreeNodeMusic(file.FileName, TreeNodeMusicType.File, file.Path, file.MusicFolder, file.FileInfo.Name.Replace(file.FileInfo.Extension, ""), file.MusicTag);
                 treeNodeMusic.ToolTipText = file.FileName;
                 if (treeViewMusicFolder.Nodes.Count == 0) { AddRootNode(); }
-                treeViewMusicFolder.Nodes[0].Nodes.Add((TreeNode)treeNodeMusic);
+                treeViewMusicFolder.Nodes[0].Nodes.Add(treeNodeMusic);
                 treeViewMusicFolder.Nodes[0].Nodes[treeViewMusicFolder.Nodes[0].Nodes.Count - 1].Checked = true;
             }
             catch (Exception ex){}
@@ -1754,7 +1754,7 @@ namespace FLAC2MP3
                         DirectoryInfo dirInfo = new DirectoryInfo(FLACMusicFolderPath);
                         TreeNodeMusic treeNodeMusic = new TreeNodeMusic(dirInfo.Name, TreeNodeMusicType.Folder, dirInfo.FullName, dirInfo.Name, FLACMusicFolderPath);
                         treeNodeMusic.ToolTipText = dirInfo.FullName;
-                        treeViewMusicFolder.Nodes[0].Nodes.Add((TreeNode)treeNodeMusic);                        
+                        treeViewMusicFolder.Nodes[0].Nodes.Add(treeNodeMusic);                        
                         treeNodeMusic.ImageKey = "musicFolder";
 
                         ProcessSubFolders(treeNodeMusic);
@@ -1780,7 +1780,7 @@ namespace FLAC2MP3
         {
             try
             {
-                treeViewMusicFolder.Nodes.Add((TreeNode)(new TreeNodeMusic("Root", TreeNodeMusicType.Folder, "", "Root", "")));
+                treeViewMusicFolder.Nodes.Add(new TreeNodeMusic("Root", TreeNodeMusicType.Folder, "", "Root", ""));
             }
             catch (Exception ex){}
         }
@@ -2121,7 +2121,7 @@ namespace FLAC2MP3
                 if (inProgress) {  
                     DebugForm.WriteLine("SetControlProgressState: Init ProgressForm and Controls");
                     ProgressForm = new ProgressForm();                    
-                    ProgressControl = (IProgress)ProgressForm;
+                    ProgressControl = ProgressForm;
                     CalculateTotalProgress(0);
                     if (!Minimized)
                     {
@@ -2358,7 +2358,7 @@ namespace FLAC2MP3
                 SetConfigKey(ConfigType.YearOnAlbumFolder, checkBxAddYearOnAlbum.Checked.ToString());
 
                 SetConfigKey(ConfigType.UseFLACMaxLimit, checkBxUseTempMaxLimit.Checked.ToString());
-                SetConfigKey(ConfigType.FLACMaxLimit, textBxTempSizeMax.Text.ToString());
+                SetConfigKey(ConfigType.FLACMaxLimit, textBxTempSizeMax.Text);
             }
             catch (Exception ex) { throw new Exception("Apply Config Error:\r\n" + ex.ToString()); }
         }
@@ -2689,11 +2689,11 @@ namespace FLAC2MP3
         private void CalculateTotalProgress(){
             try
             {
-                float processedFiles = (float)FLACFilesProcessed + (float)LAMEFileProcessed;
+                float processedFiles = FLACFilesProcessed + LAMEFileProcessed;
                 // Each file counts twice, once decoded and once encoded. With 10 files, 10 decoded
                 // and 5 encoded give 15 / 20 = 75 %. With no files, the float division gives NaN
                 // and the cast gives an undefined int.
-                int progress = (int)((((float)processedFiles) / ((float)SelectedTreeViewFiles.Count*2)) * 100);
+                int progress = (int)((processedFiles / (SelectedTreeViewFiles.Count*2)) * 100);
                 ProgressControl.SetProgressBar(progress);
                 ProgressControl.SetFLACFiles(FLACFilesProcessed.ToString() + "/" + SelectedTreeViewFiles.Count);
                 ProgressControl.SetLAMEFiles(LAMEFileProcessed.ToString() + "/" + SelectedTreeViewFiles.Count);
@@ -2783,7 +2783,7 @@ namespace FLAC2MP3
                 Double fileLength = totalSamples / sampleRate;
 
 
-                Double rate = ((Double)sampleRate * bitsPerSample / 1000.0 / 8.0 * (Double)channels);
+                Double rate = (sampleRate * bitsPerSample / 1000.0 / 8.0 * channels);
                 waveSize = rate * (fileLength / 1000);
 
                 return waveSize;
@@ -3181,7 +3181,7 @@ namespace FLAC2MP3
             {
                 // Polls until the owner form is enabled again, meaning the current run has
                 // finished; DoEvents keeps the UI responsive meanwhile.
-                while (!((Form)this.Owner).Enabled)
+                while (!this.Owner.Enabled)
                 {
                     Thread.Sleep(200);
                     Application.DoEvents();
