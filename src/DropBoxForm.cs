@@ -117,8 +117,7 @@ namespace FLAC2MP3
                         ((FLAC2MP3Main)this.Owner).GetFLACMusicFolder(true, false);
                         foreach (FileProcessEntity processFile in ((FLAC2MP3Main)this.Owner).SelectedTreeViewFiles)
                         {
-                            FileProcessEntity e1 = processFile;
-                            processList.Add(e1);
+                            processList.Add(processFile);
                         }
                     }
                     // Single files go through AddFile. Only a case-sensitive ".flac" suffix is

@@ -1621,9 +1621,7 @@ namespace FLAC2MP3
                 {
                     bytes[i] = (Byte)result[i];
                 }
-                string result2 = System.Text.Encoding.UTF8.GetString(bytes);
-
-                return result2;
+                return System.Text.Encoding.UTF8.GetString(bytes);
             }
             catch (Exception ex) { throw new Exception("Get FLAC Tag Process Error:\r\n" + ex.ToString()); }
         }
@@ -1651,9 +1649,8 @@ namespace FLAC2MP3
         {
             try
             {
-                String fLACParameters = "-d \"" + file.Path + "\"" +
+                file.FLACParameters = "-d \"" + file.Path + "\"" +
                                    " -o \"" + file.TempPath + "\\" + file.FutureFileName + "\"";
-                file.FLACParameters = fLACParameters;
                 return file;
             }
             catch (Exception) { return file; }
@@ -1662,10 +1659,9 @@ namespace FLAC2MP3
         {
             try
             {
-                String lAMEParameters = file.LAMEParameters + " " + GenerateID3TagsLAME(file.MusicTag) +
+                file.LAMEParameters = file.LAMEParameters + " " + GenerateID3TagsLAME(file.MusicTag) +
                                         " \"" + file.TempPath + "\\" + file.FileName + "\"" +
                                         " \"" + file.OutputPath + file.FutureFileName + "\"";
-                file.LAMEParameters = lAMEParameters;               
                 return file;
             }
             catch (Exception) { return file; }
@@ -1713,7 +1709,7 @@ namespace FLAC2MP3
         {
             try
             {
-                String result = StartProcess(exeFilePath, "--export-picture-to=\"" + outputFilePath + "\" \"" + fileNamePath + "\"");
+                StartProcess(exeFilePath, "--export-picture-to=\"" + outputFilePath + "\" \"" + fileNamePath + "\"");
             }
             catch (Exception ex) { throw new Exception("Start Process Error:\r\n" + ex.ToString()); }
         }
@@ -1787,16 +1783,14 @@ namespace FLAC2MP3
         private Boolean ProcessSubFolders(TreeNodeMusic sourceFolderNode)
         {
             bool gotFiles = false;
-            Exception tempEx;
             try
             {
                 DirectoryInfo d = new DirectoryInfo(sourceFolderNode.Path);
                 DirectoryInfo[] Dirs = null;
                 try {   
                     Dirs = d.GetDirectories();
-                    List<DirectoryInfo> subDirs = new List<DirectoryInfo>(Dirs);                                        
                 }
-                catch (Exception ex){ tempEx = ex; }
+                catch (Exception) { }
                 if (Dirs != null)
                 {                    
                     TreeNodeMusic subFolderNode = null;
@@ -1821,7 +1815,7 @@ namespace FLAC2MP3
                     }
                 }
             }
-            catch (Exception ex){tempEx = ex;}
+            catch (Exception) { }
             // A folder node is kept only if it or a subfolder holds FLAC files, so empty branches
             // are dropped from the tree. Errors while listing subfolders are swallowed, and the
             // folder's own files are still checked.
@@ -1913,9 +1907,7 @@ namespace FLAC2MP3
                         File.Delete(extractAlbumFile);
                     }
                 }
-                Tag tags =  new Tag(title, artist, album, ensemble, genre, year, comment, trackNo, label, albumArt);
-               
-                return tags;
+                return new Tag(title, artist, album, ensemble, genre, year, comment, trackNo, label, albumArt);
             }
             catch (Exception ex){throw new Exception("Get FLAC Tags Error:\r\n" + ex.ToString());}
         }       
@@ -2242,23 +2234,21 @@ namespace FLAC2MP3
                 {
                     // Entities are shared with SelectedTreeViewFiles, not copied, so changes here
                     // change the same objects.
-                    FileProcessEntity tmp = entity;
-                    tmp.FileType = FileType.flac;
-                    tmp.FutureFileType = FileType.wav;                    
-                    SelectedFLACFiles.Add(tmp);                    
-                    ProgressControl.AddFLACFile(tmp);
+                    entity.FileType = FileType.flac;
+                    entity.FutureFileType = FileType.wav;                    
+                    SelectedFLACFiles.Add(entity);                    
+                    ProgressControl.AddFLACFile(entity);
                 }
 
                 DebugForm.WriteLine("Init all selected FLAC files");
                 foreach (FileProcessEntity entity in SelectedFLACFiles)
                 {
-                    FileProcessEntity tmp = entity;
-                    tmp.LAMEParameters = this.LAMEParameters;
-                    tmp.OutputRootPath = this.OutputFolderPath;
+                    entity.LAMEParameters = this.LAMEParameters;
+                    entity.OutputRootPath = this.OutputFolderPath;
                     // This OutputPath is provisional; the FLAC worker replaces it with one built
                     // from the folder layout or tags before LAME uses it.
-                    tmp.OutputPath = this.OutputFolderPath + tmp.RelativeFolderPath;
-                    tmp.TempPath = this.TempFolderPath;                    
+                    entity.OutputPath = this.OutputFolderPath + entity.RelativeFolderPath;
+                    entity.TempPath = this.TempFolderPath;                    
                 }
 
                 DebugForm.WriteLine("Init process counters");
@@ -2412,9 +2402,8 @@ namespace FLAC2MP3
                         // Verify Output Exist                     
                         Directory.CreateDirectory(file.OutputPath);
                                                
-                        FileProcessEntity file2 = PrepaireLAME(file);                        
-                        var process = new Process();                        
-                        process = StartProcess(process, LameFilePath, file2.LAMEParameters, checkBxShowLAMEPrompt.Checked);
+                        PrepaireLAME(file);                        
+                        var process = StartProcess(new Process(), LameFilePath, file.LAMEParameters, checkBxShowLAMEPrompt.Checked);
                         // The worker polls for exit rather than blocking. When the prompt is
                         // hidden, stdout is redirected and never read, so an external program that
                         // writes a lot could fill the pipe.
@@ -2422,17 +2411,17 @@ namespace FLAC2MP3
                         // LAME's result is judged only by whether the output file exists. A failed
                         // file is still reported at 100 so the counters advance and the run can
                         // finish.
-                        if (!File.Exists(file2.OutputPath + file2.FutureFileName))
+                        if (!File.Exists(file.OutputPath + file.FutureFileName))
                         {
                             if (notifyIconSystemTray.Visible)
                             {
-                                notifyIconSystemTray.ShowBalloonTip(1000, "Error!", "File cannot be encoded: " + file2.TempPath + "\\" + file2.FutureFileName, ToolTipIcon.Error);
+                                notifyIconSystemTray.ShowBalloonTip(1000, "Error!", "File cannot be encoded: " + file.TempPath + "\\" + file.FutureFileName, ToolTipIcon.Error);
                             }
                             else
                             {
-                                MessageBox.Show("File cannot be encoded: " + file2.TempPath + "\\" + file2.FutureFileName, "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                                MessageBox.Show("File cannot be encoded: " + file.TempPath + "\\" + file.FutureFileName, "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                             }
-                            ((BackgroundWorker)sender).ReportProgress(100, file2);// Finished
+                            ((BackgroundWorker)sender).ReportProgress(100, file);// Finished
                             continue;
                         }
                         try
@@ -2441,9 +2430,9 @@ namespace FLAC2MP3
                             // TagLib can load it as a picture and embed it in the finished MP3. A
                             // missing or failing picture is ignored, so the MP3 is kept without
                             // art.
-                            using (FileStream jpeg = File.Create(file2.TempPath + "\\" + file2.FutureFileName.Replace(".mp3", ".jpg"))) { file2.MusicTag.AlbumArt.Save(jpeg, System.Drawing.Imaging.ImageFormat.Jpeg); }
-                            TagLib.Picture pic = new TagLib.Picture(file2.TempPath + "\\" + file2.FutureFileName.Replace(".mp3", ".jpg"));
-                            TagLib.File f = TagLib.File.Create(file2.OutputPath + file2.FutureFileName);
+                            using (FileStream jpeg = File.Create(file.TempPath + "\\" + file.FutureFileName.Replace(".mp3", ".jpg"))) { file.MusicTag.AlbumArt.Save(jpeg, System.Drawing.Imaging.ImageFormat.Jpeg); }
+                            TagLib.Picture pic = new TagLib.Picture(file.TempPath + "\\" + file.FutureFileName.Replace(".mp3", ".jpg"));
+                            TagLib.File f = TagLib.File.Create(file.OutputPath + file.FutureFileName);
                             f.Tag.Pictures = new TagLib.IPicture[] { pic };
                             f.Save();
                         }
@@ -2458,8 +2447,8 @@ namespace FLAC2MP3
                         {
                             try
                             {
-                                System.IO.File.Delete(file2.TempPath + "\\" + file2.FutureFileName.Replace(".mp3", ".jpg"));
-                                cancelWait = !System.IO.File.Exists(file2.TempPath + "\\" + file2.FutureFileName.Replace(".mp3", ".jpg"));
+                                System.IO.File.Delete(file.TempPath + "\\" + file.FutureFileName.Replace(".mp3", ".jpg"));
+                                cancelWait = !System.IO.File.Exists(file.TempPath + "\\" + file.FutureFileName.Replace(".mp3", ".jpg"));
                             }
                             catch (Exception ex) { }
                             Thread.Sleep(50);
@@ -2468,17 +2457,17 @@ namespace FLAC2MP3
                         {                            
                             // The source folder's folder.jpg is copied once per output folder;
                             // later files in the same album find it already present.
-                            if (File.Exists(file2.FileInfo.Directory.FullName + "\\folder.jpg"))
+                            if (File.Exists(file.FileInfo.Directory.FullName + "\\folder.jpg"))
                             {
-                                if (!File.Exists(file2.OutputPath + "\\folder.jpg") && File.Exists(file2.FileInfo.Directory.FullName + "\\folder.jpg"))
+                                if (!File.Exists(file.OutputPath + "\\folder.jpg") && File.Exists(file.FileInfo.Directory.FullName + "\\folder.jpg"))
                                 {
                                                                 
-                                    File.Copy(file2.FileInfo.Directory.FullName + "\\folder.jpg", file2.OutputPath + "\\folder.jpg");
+                                    File.Copy(file.FileInfo.Directory.FullName + "\\folder.jpg", file.OutputPath + "\\folder.jpg");
                                 }
                             }
                         }
                         catch (Exception ex) { }  
-                        try{((BackgroundWorker)sender).ReportProgress(100, file2);}
+                        try{((BackgroundWorker)sender).ReportProgress(100, file);}
                         catch(Exception ex){}
                         fileProcessed = true;
                     }// Finished
@@ -2561,29 +2550,28 @@ namespace FLAC2MP3
                         }
                         file.OutputPath = tmpOutputFolderPath;
                         ProgressControl.VisualStartFLACFile(file); 
-                        FileProcessEntity file2 = PrepaireFLAC(file);                        
-                        var process = new Process();                        
-                        process = StartProcess(process, FlacFilePath, file2.FLACParameters, checkBxShowFLACPrompt.Checked);
+                        PrepaireFLAC(file);                        
+                        var process = StartProcess(new Process(), FlacFilePath, file.FLACParameters, checkBxShowFLACPrompt.Checked);
                         while (!process.HasExited) { Thread.Sleep(10); }
 
                         // As with LAME, the decoder's success is judged by the WAV appearing in
                         // the temp folder. A failed file is still reported as finished, so it is
                         // handed on to the LAME queue.
-                        if (!File.Exists(file2.TempPath + "\\" + file2.FutureFileName))
+                        if (!File.Exists(file.TempPath + "\\" + file.FutureFileName))
                         {
                             if (notifyIconSystemTray.Visible)
                             {
-                                notifyIconSystemTray.ShowBalloonTip(1000, "Error!", "File cannot be encoded: " + Environment.NewLine + file2.TempPath + "\\" + file2.FutureFileName, ToolTipIcon.Error);
+                                notifyIconSystemTray.ShowBalloonTip(1000, "Error!", "File cannot be encoded: " + Environment.NewLine + file.TempPath + "\\" + file.FutureFileName, ToolTipIcon.Error);
                             }
                             else
                             {
-                                MessageBox.Show("File cannot be encoded: " + Environment.NewLine + file2.TempPath + "\\" + file2.FutureFileName, "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                                MessageBox.Show("File cannot be encoded: " + Environment.NewLine + file.TempPath + "\\" + file.FutureFileName, "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                             }
-                            ((BackgroundWorker)sender).ReportProgress(100, file2);// Finished
+                            ((BackgroundWorker)sender).ReportProgress(100, file);// Finished
                             continue;
                         }
 
-                        ((BackgroundWorker)sender).ReportProgress(100, file2); // Finished
+                        ((BackgroundWorker)sender).ReportProgress(100, file); // Finished
                     }                    
                     else
                     {
@@ -2752,8 +2740,7 @@ namespace FLAC2MP3
                     // WaveSize is recalculated on every attempt, which runs metaflac four times
                     // while the caller holds flacListLock.
                     file.WaveSize = CalculateWaveSize(file);
-                    Boolean result = FLACMaxLimitReached(file);
-                    if (!result)
+                    if (!FLACMaxLimitReached(file))
                     {
                         SelectedFLACFiles.Remove(file);
                         FLACFilesInProcess++;                       
@@ -2912,8 +2899,7 @@ namespace FLAC2MP3
                 int workers = 0;
                 foreach (BackgroundWorkerEntity bw in this.BackgroundWorkers)
                 {
-                    BackgroundWorkerEntity tmp = bw;                
-                    tmp.BackgroundWorker.CancelAsync();
+                    bw.BackgroundWorker.CancelAsync();
                     workers++;
                 }
                 while (workers > 0)
@@ -2923,10 +2909,9 @@ namespace FLAC2MP3
                         int busyWorkers = 0;
                         foreach (BackgroundWorkerEntity bw in this.BackgroundWorkers)
                         {
-                            BackgroundWorkerEntity tmp = bw;
-                            if (!tmp.BackgroundWorker.IsBusy)
+                            if (!bw.BackgroundWorker.IsBusy)
                             {
-                                tmp.BackgroundWorker.Dispose();
+                                bw.BackgroundWorker.Dispose();
                                 
                             }
                             else { busyWorkers++; }
@@ -3160,8 +3145,7 @@ namespace FLAC2MP3
                         GetFLACMusicFolder(true, false);
                         foreach (FileProcessEntity entity in SelectedTreeViewFiles)
                         {
-                            FileProcessEntity tempEntity = entity;
-                            list.Add(tempEntity);
+                            list.Add(entity);
                         }                        
                     }
                     if (file.EndsWith(".flac"))
