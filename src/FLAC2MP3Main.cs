@@ -2385,7 +2385,6 @@ namespace FLAC2MP3
         {                 
             Boolean lastPollEmpty = false;
 
-            FileProcessEntity file = null;
             while (!(((BackgroundWorker)sender).CancellationPending))
             {
                 while (this.PauseAll)
@@ -2393,6 +2392,9 @@ namespace FLAC2MP3
                     Thread.Sleep(10);
                 }
                 Boolean fileProcessed = false;
+                // Each pass starts with no file, so the catch below never reports one from an
+                // earlier pass.
+                FileProcessEntity file = null;
                 try
                 {
                     lock (lameListLock) { file = PopSelectedLAMEFile(); }
@@ -2499,9 +2501,9 @@ namespace FLAC2MP3
         }            
         private void backgroundWorker_DoWorkFLACDecode(object sender, DoWorkEventArgs e)
         {
-            FileProcessEntity file = null;
             while (!(((BackgroundWorker)sender).CancellationPending))
             {
+                FileProcessEntity file = null;
                 try
                 {
                     while (this.PauseAll)
